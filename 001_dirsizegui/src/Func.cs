@@ -118,7 +118,7 @@ namespace dirsize_gui
 											// number of stored hashes.
 											if (!Program.RedundantHashes.Any(h => h.SequenceEqual(HashByteString)))
 											{
-												size += FileInfo.Length;
+												size += InputFileStream.Length;
 												Program.RedundantHashes.Add(HashByteString);
 											}
 										}
