@@ -311,6 +311,7 @@ namespace dotnetmailchecker
             mimeMessages.Status(StatusItems.Unread);
             UnreadNumber += mimeMessages.Unread;
             FolderAccess access = mimeMessages.Open(FolderAccess.ReadOnly);
+            mimeMessages.Close();
 
 
             IList<IMailFolder> subFolders = mimeMessages.GetSubfolders(false);
@@ -318,7 +319,6 @@ namespace dotnetmailchecker
             {
                 UnreadNumber += GetSubfolderUnread(mf);
             }
-            mimeMessages.Close();
             return UnreadNumber;
         }
 
@@ -333,6 +333,7 @@ namespace dotnetmailchecker
             mimeMessages.Status(StatusItems.Count);
             UnreadNumber += mimeMessages.Count;
             FolderAccess access = mimeMessages.Open(FolderAccess.ReadOnly);
+            mimeMessages.Close();
 
 
             IList<IMailFolder> subFolders = mimeMessages.GetSubfolders(false);
@@ -340,7 +341,6 @@ namespace dotnetmailchecker
             {
                 UnreadNumber += GetSubfolderMail(mf);
             }
-            mimeMessages.Close();
             return UnreadNumber;
         }
         /// <summary>
