@@ -86,9 +86,10 @@ namespace Tests
         [Fact]
         public void ImapCountsUnreadInTheInboxAndItsSubfolders()
         {
-            Deliver(null, "first");
             Deliver("Sub", "second", "third");
+            Assert.Equal((2, "", ""), Settings(ImapPort, Protocol.IMAP, "password").GetUnreadNumberAndFirstMessage());
 
+            Deliver(null, "first");
             Assert.Equal((3, "first", "\"Alice\" <alice@example.com>"), Settings(ImapPort, Protocol.IMAP, "password").GetUnreadNumberAndFirstMessage());
         }
 

@@ -229,7 +229,7 @@ namespace dotnetmailchecker
                 var m = Client.Inbox;
                 m.Status(MailKit.StatusItems.Unread);
                 FirstUnreadNumber = GetSubfolderUnread(m);
-                if (FirstUnreadNumber > 0)
+                if (m.Unread > 0)
                 {
                     m.Open(FolderAccess.ReadOnly);
                     var UnreadMail = m.ElementAt(m.FirstUnread);
