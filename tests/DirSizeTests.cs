@@ -1,6 +1,10 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using dirsize_gui;
 using Xunit;
 
@@ -51,6 +55,11 @@ namespace Tests
         private long[] ScanSizes(bool CountHardLinkAtOnce)
         {
             Assert.True(Func.StartDirSizeCheckASync(Root, null, CountHardLinkAtOnce).Result);
+            return Sizes();
+        }
+
+        private static long[] Sizes()
+        {
             return Program.dataTable.Rows.Cast<DataRow>().OrderBy(r => (string)r[0]).Select(r => (long)r["サイズ(Byte)"]).ToArray();
         }
 
@@ -81,6 +90,77 @@ namespace Tests
 
             // links: a.bin and b.bin once, c.bin; outside: the three files themselves.
             Assert.Equal(new long[] { 4096 + 100, 4096 + 4096 + 100 }, ScanSizes(true));
+        }
+
+        [Fact]
+        public async Task CancelStopsTheScanInsideNestedFolders()
+        {
+            for (int i = 0; i < 200; i++)
+            {
+                WriteFile(Folder("a", i.ToString()), "f.bin", 1);
+            }
+            using (var Cancel = new CancellationTokenSource())
+            {
+                Task<bool> Scan = Func.StartDirSizeCheckASync(Root, null, false, Cancel.Token);
+                Cancel.Cancel();
+                Assert.False(await Scan);
+            }
+            Assert.Empty(Program.dataTable.Rows);
+        }
+
+        /// <summary>
+        /// The window on a thread of its own that pumps its messages, with cross-thread checks on:
+        /// cancel before any scan, the same folder twice in count-once mode, then a scan cancelled
+        /// at once, which must not block the window.
+        /// </summary>
+        [Fact]
+        public void WindowScansAgainAndCancels()
+        {
+            string outside = Folder("outside");
+            Link(WriteFile(outside, "a.bin", 4096), Folder("links"), "1.bin");
+            Link(WriteFile(outside, "b.bin", 4096), Folder("links"), "2.bin");
+            Exception Failure = null;
+            var Window = new Thread(() =>
+            {
+                try
+                {
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    using (var Form = new Form1())
+                    {
+                        Form.Show();
+                        var Exec = (Button)Form.Controls.Find("ExecButton", true)[0];
+                        var Menu = (MenuStrip)Form.Controls.Find("menuStrip1", true)[0];
+                        Action Cancel = ((ToolStripMenuItem)Menu.Items["ファイルFToolStripMenuItem"]).DropDownItems["走査を中断するCToolStripMenuItem"].PerformClick;
+                        Action WaitForEnd = () => { while (!Exec.Enabled) { Application.DoEvents(); } };
+                        Cancel();
+                        Form.Controls.Find("PathTextBox", true)[0].Text = Root;
+                        ((RadioButton)Form.Controls.Find("CountHardLinkRadioButton", true)[0]).Checked = true;
+                        for (int i = 0; i < 2; i++)
+                        {
+                            Exec.PerformClick();
+                            WaitForEnd();
+                            Assert.Equal(new long[] { 4096, 8192 }, Sizes());
+                        }
+                        Exec.PerformClick();
+                        Cancel();
+                        WaitForEnd();
+                        Assert.StartsWith(Root + "　のサイズ情報の取得に失敗しました(走査時間", ((StatusStrip)Form.Controls.Find("statusStrip1", true)[0]).Items[1].Text, StringComparison.Ordinal);
+                        Form.Close();
+                    }
+                }
+                catch (Exception e)
+                {
+                    Failure = e;
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
+            }) { IsBackground = true };
+            Window.Start();
+            Assert.True(Window.Join(60000), "the window hangs");
+            Assert.Null(Failure);
         }
 
         [Fact]

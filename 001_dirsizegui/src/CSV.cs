@@ -21,8 +21,9 @@ namespace dirsize_gui
         {
             // false means no byte order mark is written at the start of the file.
             Encoding UTF8 = new UTF8Encoding(false);
-            // append is false, so an existing file at csvPath is overwritten.
-            StreamWriter sw = new StreamWriter(csvPath, false, UTF8)
+            // append is false, so an existing file at csvPath is overwritten. using closes the
+            // file even when a write fails.
+            using StreamWriter sw = new StreamWriter(csvPath, false, UTF8)
             {
                 NewLine = NewLineChar,
             };

@@ -63,11 +63,14 @@ namespace dirsize_gui
             }
             //動作前の初期化諸々
             Program.dataTable.Rows.Clear();
-            // This must run before Task.Run, because it replaces CancelToken and the new token is
-            // the one handed to the scan.
+            Program.RedundantHashes.Clear();
+            // This must run before the scan starts, because it replaces CancelToken and the new
+            // token is the one handed to the scan.
             DisablesButtons();
-            // The scan runs on a thread pool thread, so the UI stays responsive.
-            GetDirectorySizeMethod = Task.Run(async () =>
+            // The scan starts on the UI thread and comes back to it after each await, so the rows
+            // and the status text are set there; Func reads each entry on a thread pool thread, so
+            // the UI stays responsive.
+            GetDirectorySizeMethod = new Func<Task>(async () =>
             {
                 //リターン値がfalseなら処理失敗
                 if (!(await Func.StartDirSizeCheckASync(DirPath, toolStripStatusLabel1, CountHardLinkRadioButton.Checked, CancelToken.Token)))
@@ -75,7 +78,7 @@ namespace dirsize_gui
                     toolStripStatusLabel1.Text = DirPath + "　のサイズ情報の取得に失敗しました";
                     return;
                 }
-            }, CancelToken.Token);
+            })();
             // The continuation runs whether the scan finishes, fails or is cancelled. BeginInvoke
             // moves EnableButtons back onto the UI thread.
             Task WaitTask = GetDirectorySizeMethod.ContinueWith(t => BeginInvoke(new Action(EnableButtons)));
@@ -114,7 +117,8 @@ namespace dirsize_gui
         /// </summary>
         private void EnableButtons()
         {
-            var MethodStatus = GetDirectorySizeMethod.Status;
+            // Before the first scan there is no task, and nothing to wait for.
+            var MethodStatus = GetDirectorySizeMethod?.Status;
             Console.WriteLine("Wait処理");
             switch (MethodStatus)
             {
@@ -125,8 +129,9 @@ namespace dirsize_gui
                     break;
                 case TaskStatus.WaitingToRun:
                 case TaskStatus.WaitingForActivation:
-                    GetDirectorySizeMethod.Wait();
-                    break;
+                    // The scan still runs and needs the UI thread to go on, so it is not waited
+                    // for here; its continuation calls this method again when it ends.
+                    return;
                 default:
                     break;
             }
@@ -147,7 +152,7 @@ namespace dirsize_gui
                 FixColumnWidth();
                 CancelToken.Dispose();
                 CancelToken = new CancellationTokenSource();
-                GetDirectorySizeMethod.Dispose();
+                GetDirectorySizeMethod?.Dispose();
                 // One scan can reach this method twice (cancel, then continuation), so the time is
                 // only appended once. An example is "(走査時間00:00:12.3456789)".
                 if (!toolStripStatusLabel1.Text.Contains("走査時間"))
@@ -275,8 +280,7 @@ namespace dirsize_gui
 
 
         /// <summary>
-        /// RedundantHashes is static, so it is cleared here. Until the form closes it keeps hashes
-        /// from every scan.
+        /// RedundantHashes is static, so it is cleared here as well as at the start of each scan.
         /// </summary>
         private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {

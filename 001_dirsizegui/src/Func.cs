@@ -42,8 +42,17 @@ namespace dirsize_gui
 					{
 						toolStripItem.Text = DirName + "　のサイズ情報取得中";
 					}
-					// A skipped folder returns -1, which shows up as -1 bytes in its row.
-					long Count = await GetSingleDirectorySizeASync(DirName, CountHardLinkAtOnce, Token);
+					// A skipped folder returns -1, which shows up as -1 bytes in its row. A folder that
+					// may not be read shows -1 too, and the scan goes on with the next one.
+					long Count;
+					try
+					{
+						Count = await GetSingleDirectorySizeASync(DirName, CountHardLinkAtOnce, Token);
+					}
+					catch (UnauthorizedAccessException)
+					{
+						Count = -1;
+					}
 					SizeData SizeData = new SizeData(Math.Min(long.MaxValue, Count));
 					Program.dataTable.Rows.Add(DirName ?? "", SizeData.TiBString, SizeData.GiBString, SizeData.MiBString, SizeData.KiBString, (long)SizeData.Byte);
 					if (toolStripItem != null)
@@ -135,9 +144,14 @@ namespace dirsize_gui
 							// cannot loop or count data twice.
 							if (!DirInfoAttribute.HasFlag(FileAttributes.ReparsePoint))
 							{
-								size += await GetSingleDirectorySizeASync(FileSystemName, CountHardLinkAtOnce);
+								size += await GetSingleDirectorySizeASync(FileSystemName, CountHardLinkAtOnce, Token);
 							}
 						}
+					}
+					// A cancel in a subfolder ends the whole scan; other errors leave the entry out.
+					catch (OperationCanceledException)
+					{
+						throw;
 					}
 					catch (Exception)
 					{

@@ -11,7 +11,7 @@ namespace dirsize_gui
     {
 		/// <summary>
 		/// Content hashes of files already counted in count-once mode. They are shared across all
-		/// folders and scans.
+		/// folders of one scan.
 		/// </summary>
 		public static List<byte[]> RedundantHashes = new List<byte[]>();
 		internal static DataTable dataTable = new DataTable("dir_size");
@@ -29,7 +29,7 @@ namespace dirsize_gui
             dataTable.Columns.Add("サイズ(KiB)", typeof(double));
             dataTable.Columns.Add("サイズ(Byte)", typeof(long));
             using (var FormObject = new Form1()) {
-                using (File.OpenWrite(@"A:\DebugLog.txt")) {
+                using (File.OpenWrite(Path.Combine(Path.GetTempPath(), "DebugLog.txt"))) {
                     // Console output goes to Stream.Null, so the Console.WriteLine calls in Form1
                     // write nothing.
                     using (StreamWriter sw = new StreamWriter(Stream.Null)) {
