@@ -79,7 +79,7 @@ namespace Tests
             Assert.True(MailCheck.TryAccess(Program.ServerSettings));
 
             File.WriteAllText(Program.SettingFilePath, Settings(ImapPort, Protocol.IMAP, "wrong").JsonSerialize());
-            Assert.True(Program.TryReadSettingFile());
+            Assert.False(Program.TryReadSettingFile());
             Assert.False(MailCheck.TryAccess(Program.ServerSettings));
         }
 
@@ -88,6 +88,7 @@ namespace Tests
         {
             Deliver("Sub", "second", "third");
             Assert.Equal((2, "", ""), Settings(ImapPort, Protocol.IMAP, "password").GetUnreadNumberAndFirstMessage());
+            Assert.Equal((2, 2), Settings(ImapPort, Protocol.IMAP, "password").GetUnreadAndMailNumberIMAP());
 
             Deliver(null, "first");
             Assert.Equal((3, "first", "\"Alice\" <alice@example.com>"), Settings(ImapPort, Protocol.IMAP, "password").GetUnreadNumberAndFirstMessage());

@@ -259,7 +259,7 @@ namespace dotnetmailchecker
                     var UnreadMail = Client.First();
                     Subject = UnreadMail.Subject;
                     var po = UnreadMail.From;
-                    useraddress = new string((from po1 in po select "<" + po1.ToString() + ",").SelectMany(s => s).ToArray().Take((from po1 in po select "<" + po1.ToString() + ",").SelectMany(s => s).ToArray().Count() - 1).ToArray());
+                    useraddress = new string((from po1 in po select po1.ToString() + ",").SelectMany(s => s).ToArray().Take((from po1 in po select po1.ToString() + ",").SelectMany(s => s).ToArray().Count() - 1).ToArray());
                 }
                 Client.Disconnect(true);
             }

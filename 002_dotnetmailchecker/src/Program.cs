@@ -46,7 +46,10 @@ namespace dotnetmailchecker
                         OpenSettingWindow = ServerSettings.OpenSettingWindow;
                         DefaultStatusBarString = Form1.NowTime + ":設定ファイルの読み込みに成功しました。";
                     }
-                    return true;
+                    else {
+                        DefaultStatusBarString = Form1.NowTime + ":メールサーバーへのログインに失敗しました。";
+                    }
+                    return IsDeserialized;
                 }
                 catch {
                     DefaultStatusBarString = Form1.NowTime + ":設定ファイルの読み込みに失敗しました。";
