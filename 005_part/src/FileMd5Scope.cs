@@ -26,10 +26,11 @@ public class FileMd5Scope : GlobalScope {
                 new Microsoft.JScript.JSLocalField("md5hash_base64", typeof(System.String).TypeHandle, 3), 
                 new Microsoft.JScript.JSLocalField("to_sum_match", typeof(Microsoft.JScript.RegExpObject).TypeHandle, 4), 
                 new Microsoft.JScript.JSLocalField("text4save", typeof(System.String).TypeHandle, 5), 
-                new Microsoft.JScript.JSLocalField("md5_file", typeof(System.Object).TypeHandle, 6)}, false, false, "function md5_c(source_path){\r\n    var md5c = MD5.Create();\r\n// MD5ハッシュ値を求める\r\n    var md5" +
-                "hash = md5c.ComputeHash(File.OpenRead(source_path));\r\n// もとめたハッシュ値をBASE64に変換せず16進で表示\r\n    var md5hash_base64 = BitConverter.ToStr" +
+                new Microsoft.JScript.JSLocalField("md5_file", typeof(System.Object).TypeHandle, 6), 
+                new Microsoft.JScript.JSLocalField("source_stream", typeof(System.IO.FileStream).TypeHandle, 7)}, false, false, "function md5_c(source_path){\r\n    var md5c = MD5.Create();\r\n// MD5ハッシュ値を求める\r\n    var source_stream = File.OpenRead(source_path);\r\n    var md5" +
+                "hash = md5c.ComputeHash(source_stream);\r\n    source_stream.Close();\r\n    md5c.Clear();\r\n// もとめたハッシュ値をBASE64に変換せず16進で表示\r\n    var md5hash_base64 = BitConverter.ToStr" +
                 "ing(md5hash);\r\n    var to_sum_match = new RegExp(\"-\",\"g\")\r\n    var text4save=md5hash_base64.replace(to_sum_match,\" \").toLowerCase();\r\n//" +
-                "ファイル名同じで拡張子だけmd5のファイルを保存\r\n    kari_filename=System.IO.Path.GetFileNameWithoutExtension(source_path)+\".md5\";\r\n    var md5_file=File.WriteAllT" +
+                "ファイル名の後ろに.md5を付けたファイルを元のファイルの隣に保存\r\n    kari_filename=source_path+\".md5\";\r\n    var md5_file=File.WriteAllT" +
                 "ext(kari_filename,text4save);\r\n}", null, engine);
         // args must be set before main runs, since main reads it through late binding.
         args = System.Environment.GetCommandLineArgs();
@@ -88,10 +89,13 @@ public class FileMd5Scope : GlobalScope {
                     Microsoft.JScript.Vsa.VsaEngine engine, 
                     System.Object source_path) {
         System.Security.Cryptography.MD5 md5c = System.Security.Cryptography.MD5.Create();
-        // The stream from OpenRead is never disposed here, so the file handle stays open until
-        // finalization.
-        System.Byte[] md5hash = md5c.ComputeHash(((System.IO.Stream)(System.IO.File.OpenRead(Microsoft.JScript.Convert.ToString(source_path, 
-                                true)))));
+        // The stream and the hash object are closed once the hash is read, so each file is
+        // released before the next one is opened.
+        System.IO.FileStream source_stream = System.IO.File.OpenRead(Microsoft.JScript.Convert.ToString(source_path, 
+                                true));
+        System.Byte[] md5hash = md5c.ComputeHash(((System.IO.Stream)(source_stream)));
+        source_stream.Close();
+        md5c.Clear();
         // BitConverter gives uppercase pairs joined by dashes, e.g. bytes 0xAB,0x01 give "AB-01",
         // which becomes "ab 01" below.
         System.String md5hash_base64 = System.BitConverter.ToString(md5hash);
@@ -99,10 +103,10 @@ public class FileMd5Scope : GlobalScope {
         Microsoft.JScript.RegExpObject to_sum_match = Microsoft.JScript.GlobalObject.RegExp.CreateInstance("-", "g");
         System.String text4save = Microsoft.JScript.StringPrototype.toLowerCase(Microsoft.JScript.StringPrototype.replace(md5hash_base64, 
                     to_sum_match, " "));
-        // Only the base name is kept, so the .md5 file lands in the current folder; inputs like
-        // a.txt and a.log in any folders both write a.md5 and the later one wins.
-        kari_filename = (System.IO.Path.GetFileNameWithoutExtension(Microsoft.JScript.Convert.ToString(source_path, 
-                        true)) + ".md5");
+        // source_path is the full path, so the .md5 file lands beside the source with its whole
+        // name kept: a.txt and a.log write a.txt.md5 and a.log.md5.
+        kari_filename = (Microsoft.JScript.Convert.ToString(source_path, 
+                        true) + ".md5");
         // WriteAllText overwrites an existing file of the same name.
         System.IO.File.WriteAllText(Microsoft.JScript.Convert.ToString(kari_filename, 
                 true), text4save);
