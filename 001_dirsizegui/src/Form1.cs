@@ -66,7 +66,7 @@ namespace dirsize_gui
             Program.RedundantHashes.Clear();
             // This must run before the scan starts, because it replaces CancelToken and the new
             // token is the one handed to the scan.
-            DisablesButtons();
+            DisableButtons();
             // The scan starts on the UI thread and comes back to it after each await, so the rows
             // and the status text are set there; Func reads each entry on a thread pool thread, so
             // the UI stays responsive.
@@ -81,7 +81,7 @@ namespace dirsize_gui
             })();
             // The continuation runs whether the scan finishes, fails or is cancelled. BeginInvoke
             // moves EnableButtons back onto the UI thread.
-            Task WaitTask = GetDirectorySizeMethod.ContinueWith(t => BeginInvoke(new Action(EnableButtons)));
+            GetDirectorySizeMethod.ContinueWith(t => BeginInvoke(new Action(EnableButtons)));
         }
 
 
@@ -93,7 +93,7 @@ namespace dirsize_gui
         /// Starts the timer, swaps in a fresh cancel source, and locks the inputs so the path and
         /// options cannot change during a scan.
         /// </summary>
-        private void DisablesButtons()
+        private void DisableButtons()
         {
             {
                 StartTime = DateTime.Now;
@@ -237,7 +237,7 @@ namespace dirsize_gui
             // StartSizeCheck.
             string[] DragData = (string[])e.Data.GetData(DataFormats.FileDrop);
             PathTextBox.Text = DragData[0];
-            if ((!DoNotAutoStartCheckBox.Checked))
+            if (!DoNotAutoStartCheckBox.Checked)
             {
                 StartSizeCheck();
             }

@@ -35,7 +35,7 @@ namespace dirsize_gui
 			{
 				// Only the direct subfolders become rows. Files that sit directly in DirPath are
 				// not listed.
-				var DirectoryArray = new List<string>(Directory.GetDirectories(DirPath)).ToArray();
+				var DirectoryArray = Directory.GetDirectories(DirPath);
 				foreach (var DirName in DirectoryArray)
 				{
 					if (toolStripItem != null)
@@ -53,7 +53,7 @@ namespace dirsize_gui
 					{
 						Count = -1;
 					}
-					SizeData SizeData = new SizeData(Math.Min(long.MaxValue, Count));
+					SizeData SizeData = new SizeData(Count);
 					Program.dataTable.Rows.Add(DirName ?? "", SizeData.TiBString, SizeData.GiBString, SizeData.MiBString, SizeData.KiBString, (long)SizeData.Byte);
 					if (toolStripItem != null)
 					{
@@ -86,7 +86,7 @@ namespace dirsize_gui
 				Token.ThrowIfCancellationRequested();
 			}
 			DirectoryInfo DirectoryInfo = new DirectoryInfo(DirPath);
-			foreach (var Skipper in SkipDirNames.Select(po => po.ToLower()))
+			foreach (var Skipper in SkipDirNames.Select(Name => Name.ToLower()))
 			{
 				// For example, "$Recycle.Bin" lowercases to "$recycle.bin", which contains
 				// "recycle.bin".
