@@ -121,12 +121,12 @@ namespace dotnetmailchecker
         /// </summary>
         public void SetIVAndSalt()
         {
-            using (var Registercsp = new RNGCryptoServiceProvider())
+            using (var Rngcsp = new RNGCryptoServiceProvider())
             {
                 IV = new byte[new Random().Next(16, 255)];
                 salt = new byte[new Random().Next(16, 255)];
-                Registercsp.GetBytes(IV);
-                Registercsp.GetBytes(salt);
+                Rngcsp.GetBytes(IV);
+                Rngcsp.GetBytes(salt);
             }
         }
         /// <summary>
@@ -176,17 +176,17 @@ namespace dotnetmailchecker
             ParametersWithIV parametersWithIV
                 = new ParametersWithIV(keyParameter, IV);
 
-            var plainByte = Convert.FromBase64String(cryptedText);
+            var cipherByte = Convert.FromBase64String(cryptedText);
             var cipher = new AesLightEngine();
 
             var BufferedCipher = new BufferedAeadBlockCipher(new GcmBlockCipher(cipher));
             BufferedCipher.Init(false, parametersWithIV);
-            var cipherBytes = new byte[BufferedCipher.GetOutputSize(plainByte.Length)];
+            var plainBytes = new byte[BufferedCipher.GetOutputSize(cipherByte.Length)];
 
-            var length = BufferedCipher.ProcessBytes(plainByte, cipherBytes, 0);
-            BufferedCipher.DoFinal(cipherBytes, length);
+            var length = BufferedCipher.ProcessBytes(cipherByte, plainBytes, 0);
+            BufferedCipher.DoFinal(plainBytes, length);
 
-            return Encoding.UTF8.GetString(cipherBytes); 
+            return Encoding.UTF8.GetString(plainBytes); 
         }
 
 
@@ -221,50 +221,48 @@ namespace dotnetmailchecker
         {
             var Subject = "";
             var useraddress = "";
-            int FirstUnreadNumber = 0;
+            int UnreadNumber = 0;
             using (var Client = new ImapClient())
             {
                 Client.Connect(ServerAddress, Port, MailKit.Security.SecureSocketOptions.Auto);
                 Client.Authenticate(UserID, Password);
-                var m = Client.Inbox;
-                m.Status(MailKit.StatusItems.Unread);
-                FirstUnreadNumber = GetSubfolderUnread(m);
-                if (m.Unread > 0)
+                var Inbox = Client.Inbox;
+                Inbox.Status(MailKit.StatusItems.Unread);
+                UnreadNumber = GetSubfolderUnread(Inbox);
+                if (Inbox.Unread > 0)
                 {
-                    m.Open(FolderAccess.ReadOnly);
-                    var UnreadMail = m.ElementAt(m.FirstUnread);
+                    Inbox.Open(FolderAccess.ReadOnly);
+                    var UnreadMail = Inbox.ElementAt(Inbox.FirstUnread);
                     Subject = UnreadMail.Subject;
-                    var po = UnreadMail.From;
-                    var Addresses = (from po1 in po select po1.ToString() + ",").SelectMany(s => s);
+                    var From = UnreadMail.From;
+                    var Addresses = (from Address in From select Address.ToString() + ",").SelectMany(s => s);
                     useraddress = new string(Addresses.Take(Addresses.Count() - 1).ToArray());
-                    m.Close();
+                    Inbox.Close();
                 }
             }
-            (int, string, string) returnParams = (FirstUnreadNumber,Subject, useraddress);
-            return returnParams;
+            return (UnreadNumber, Subject, useraddress);
         }
         
         private (int, string, string) GetUnreadNumberAndFirstMessagePOP()
         {
             var Subject = "";
             var useraddress = "";
-            int FirstUnreadNumber = 0;
+            int UnreadNumber = 0;
             using (var Client = new Pop3Client())
             {
                 Client.Connect(ServerAddress, Port, MailKit.Security.SecureSocketOptions.Auto);
                 Client.Authenticate(UserID, Password);
-                FirstUnreadNumber = Client.Count;
-                if (FirstUnreadNumber > 0)
+                UnreadNumber = Client.Count;
+                if (UnreadNumber > 0)
                 {
                     var UnreadMail = Client.First();
                     Subject = UnreadMail.Subject;
-                    var po = UnreadMail.From;
-                    useraddress = new string((from po1 in po select po1.ToString() + ",").SelectMany(s => s).ToArray().Take((from po1 in po select po1.ToString() + ",").SelectMany(s => s).ToArray().Count() - 1).ToArray());
+                    var From = UnreadMail.From;
+                    useraddress = new string((from Address in From select Address.ToString() + ",").SelectMany(s => s).ToArray().Take((from Address in From select Address.ToString() + ",").SelectMany(s => s).ToArray().Count() - 1).ToArray());
                 }
                 Client.Disconnect(true);
             }
-            (int, string, string) returnParams = (FirstUnreadNumber, Subject, useraddress);
-            return returnParams;
+            return (UnreadNumber, Subject, useraddress);
         }
 
 
@@ -275,7 +273,7 @@ namespace dotnetmailchecker
         private static string GetKey()
         {
             //CMD準備
-            var CMDDir = @"/user /fo csv";
+            var CMDArgs = @"/user /fo csv";
 
             var filepath = @"C:\Windows\System32\whoami.exe";
 
@@ -285,7 +283,7 @@ namespace dotnetmailchecker
             process.StartInfo.RedirectStandardOutput = true;
             process.StartInfo.RedirectStandardInput = false;
             process.StartInfo.CreateNoWindow = true;
-            process.StartInfo.Arguments = "/c " + filepath + " " + CMDDir;
+            process.StartInfo.Arguments = "/c " + filepath + " " + CMDArgs;
             process.Start();
             var stdoutStr = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
@@ -303,18 +301,18 @@ namespace dotnetmailchecker
         /// <summary>
         /// IMAP/POPから未受信件数を量を取得
         /// </summary>
-        /// <param name="mimeMessages">APIで使用するポインタ</param>
+        /// <param name="Folder">APIで使用するポインタ</param>
         /// <returns></returns>
-        private static int GetSubfolderUnread(IMailFolder mimeMessages)
+        private static int GetSubfolderUnread(IMailFolder Folder)
         {
             int UnreadNumber = 0;
-            mimeMessages.Status(StatusItems.Unread);
-            UnreadNumber += mimeMessages.Unread;
-            FolderAccess access = mimeMessages.Open(FolderAccess.ReadOnly);
-            mimeMessages.Close();
+            Folder.Status(StatusItems.Unread);
+            UnreadNumber += Folder.Unread;
+            Folder.Open(FolderAccess.ReadOnly);
+            Folder.Close();
 
 
-            IList<IMailFolder> subFolders = mimeMessages.GetSubfolders(false);
+            IList<IMailFolder> subFolders = Folder.GetSubfolders(false);
             foreach (IMailFolder mf in subFolders)
             {
                 UnreadNumber += GetSubfolderUnread(mf);
@@ -325,23 +323,23 @@ namespace dotnetmailchecker
         /// <summary>
         /// IMAP/POPから未受信件数を量を取得
         /// </summary>
-        /// <param name="mimeMessages">APIで使用するポインタ</param>
+        /// <param name="Folder">APIで使用するポインタ</param>
         /// <returns></returns>
-        private static int GetSubfolderMail(IMailFolder mimeMessages)
+        private static int GetSubfolderMail(IMailFolder Folder)
         {
-            int UnreadNumber = 0;
-            mimeMessages.Status(StatusItems.Count);
-            UnreadNumber += mimeMessages.Count;
-            FolderAccess access = mimeMessages.Open(FolderAccess.ReadOnly);
-            mimeMessages.Close();
+            int MailNumber = 0;
+            Folder.Status(StatusItems.Count);
+            MailNumber += Folder.Count;
+            Folder.Open(FolderAccess.ReadOnly);
+            Folder.Close();
 
 
-            IList<IMailFolder> subFolders = mimeMessages.GetSubfolders(false);
+            IList<IMailFolder> subFolders = Folder.GetSubfolders(false);
             foreach (IMailFolder mf in subFolders)
             {
-                UnreadNumber += GetSubfolderMail(mf);
+                MailNumber += GetSubfolderMail(mf);
             }
-            return UnreadNumber;
+            return MailNumber;
         }
         /// <summary>
         /// Json読み込みによるシリアライズ
@@ -380,8 +378,8 @@ namespace dotnetmailchecker
             {
                 Client.Connect(mailServer, mailPort, MailKit.Security.SecureSocketOptions.Auto);
                 Client.Authenticate(userId, userPassword);
-                IMailFolder mimeMessages = Client.Inbox;
-                UnreadNumber = GetSubfolderUnread(mimeMessages);
+                IMailFolder Inbox = Client.Inbox;
+                UnreadNumber = GetSubfolderUnread(Inbox);
             }
             return UnreadNumber;
         }
@@ -398,8 +396,8 @@ namespace dotnetmailchecker
             {
                 Client.Connect(mailServer, mailPort, MailKit.Security.SecureSocketOptions.Auto);
                 Client.Authenticate(userId, userPassword);
-                IMailFolder mimeMessages = Client.Inbox;
-                UnreadAndMailNumber = (GetSubfolderUnread(mimeMessages), GetSubfolderMail(mimeMessages));
+                IMailFolder Inbox = Client.Inbox;
+                UnreadAndMailNumber = (GetSubfolderUnread(Inbox), GetSubfolderMail(Inbox));
             }
             return UnreadAndMailNumber;
         }

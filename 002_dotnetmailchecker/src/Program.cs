@@ -41,15 +41,15 @@ namespace dotnetmailchecker
                 try
                 {
                     ServerSettings = JsonConvert.DeserializeObject<MailCheck>(File.ReadAllText(SettingFilePath));
-                    bool IsDeserialized = MailCheck.TryAccess(ServerSettings);
-                    if (IsDeserialized) { 
+                    bool IsAccessible = MailCheck.TryAccess(ServerSettings);
+                    if (IsAccessible) { 
                         OpenSettingWindow = ServerSettings.OpenSettingWindow;
                         DefaultStatusBarString = Form1.NowTime + ":設定ファイルの読み込みに成功しました。";
                     }
                     else {
                         DefaultStatusBarString = Form1.NowTime + ":メールサーバーへのログインに失敗しました。";
                     }
-                    return IsDeserialized;
+                    return IsAccessible;
                 }
                 catch {
                     DefaultStatusBarString = Form1.NowTime + ":設定ファイルの読み込みに失敗しました。";

@@ -20,7 +20,7 @@ namespace dotnetmailchecker
         /// </summary>
         private static void SetSVGFile()
         {
-            if (!File.Exists($@"{Path.GetTempPath()}\icon.svg"))
+            if (!File.Exists(LogoSvgFilePath))
             {
                 File.WriteAllText(LogoSvgFilePath, Properties.Resources.logo, Encoding.UTF8);
             }
@@ -33,8 +33,8 @@ namespace dotnetmailchecker
         /// <param name="Text"></param>
         public static void Notificate(string Title, string Text)
         {
-            var toastXml2 = ToastNotificationManager.GetTemplateContent(ToastTemplateType.ToastImageAndText02);
-            XmlNodeList image = toastXml2.GetElementsByTagName("image");
+            var toastXml = ToastNotificationManager.GetTemplateContent(ToastTemplateType.ToastImageAndText02);
+            XmlNodeList image = toastXml.GetElementsByTagName("image");
             IXmlNode imageAttribute = image[0].Attributes.GetNamedItem("src");
             SetSVGFile();
             imageAttribute.InnerText = $@"file:///{LogoSvgFilePath}";
@@ -42,11 +42,11 @@ namespace dotnetmailchecker
             string ShowText = (Text == "") ? "メール着信を感知しました。" : Text;
 
 
-            XmlNodeList stringElements = toastXml2.GetElementsByTagName("text");
-            stringElements[0].AppendChild(toastXml2.CreateTextNode(ShowTitle));
-            stringElements[1].AppendChild(toastXml2.CreateTextNode(ShowText));
+            XmlNodeList stringElements = toastXml.GetElementsByTagName("text");
+            stringElements[0].AppendChild(toastXml.CreateTextNode(ShowTitle));
+            stringElements[1].AppendChild(toastXml.CreateTextNode(ShowText));
 
-            var toast = new ToastNotification(toastXml2) { ExpiresOnReboot = false, Tag = ToastTag };
+            var toast = new ToastNotification(toastXml) { ExpiresOnReboot = false, Tag = ToastTag };
             var Notifier = ToastNotificationManager.CreateToastNotifier("メール着信通知");
             
             Notifier.Show(toast);
