@@ -47,7 +47,7 @@ namespace 急ぎのやつ512
         private static string GetOutputPath(string Path)
         {
             //初期化
-            ulong Boon = 0;
+            ulong Number = 0;
             //初期化
             string OPath = $"{Path}.sha512";
             // Probes "<path>.sha512", then "<path>.1.sha512", "<path>.2.sha512" and so on until a
@@ -55,8 +55,8 @@ namespace 急ぎのやつ512
             // "a.txt.sha512" and "a.txt.1.sha512" exist, the result is "a.txt.2.sha512".
             while (File.Exists(OPath))
             {
-                Boon++;
-                OPath = string.Format("{0}.{1}.sha512", Path, Boon);
+                Number++;
+                OPath = string.Format("{0}.{1}.sha512", Path, Number);
             }
             //return
             return OPath;

@@ -93,7 +93,7 @@ public class FileMd5Scope : GlobalScope {
         // released before the next one is opened.
         System.IO.FileStream source_stream = System.IO.File.OpenRead(Microsoft.JScript.Convert.ToString(source_path, 
                                 true));
-        System.Byte[] md5hash = md5c.ComputeHash(((System.IO.Stream)(source_stream)));
+        System.Byte[] md5hash = md5c.ComputeHash(source_stream);
         source_stream.Close();
         md5c.Clear();
         // BitConverter gives uppercase pairs joined by dashes, e.g. bytes 0xAB,0x01 give "AB-01",
