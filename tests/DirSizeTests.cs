@@ -111,7 +111,7 @@ namespace Tests
         /// <summary>
         /// The window on a thread of its own that pumps its messages, with cross-thread checks on:
         /// cancel before any scan, the same folder twice in count-once mode, then a scan cancelled
-        /// at once, which must not block the window.
+        /// midway, which must not block the window.
         /// </summary>
         [Fact]
         public void WindowScansAgainAndCancels()
@@ -142,10 +142,21 @@ namespace Tests
                             WaitForEnd();
                             Assert.Equal(new long[] { 4096, 8192 }, Sizes());
                         }
-                        Exec.PerformClick();
-                        Cancel();
-                        WaitForEnd();
-                        Assert.StartsWith(Root + "　のサイズ情報の取得に失敗しました(走査時間", ((StatusStrip)Form.Controls.Find("statusStrip1", true)[0]).Items[1].Text, StringComparison.Ordinal);
+                        // The third scan is cancelled once its first row is in, while it still has a
+                        // folder to go. The time is appended last, once the inputs are unlocked.
+                        var Status = ((StatusStrip)Form.Controls.Find("statusStrip1", true)[0]).Items[1];
+                        DataRowChangeEventHandler CancelOnRow = (s, e) => Cancel();
+                        Program.dataTable.RowChanged += CancelOnRow;
+                        try
+                        {
+                            Exec.PerformClick();
+                            while (!Exec.Enabled || !Status.Text.Contains("走査時間")) { Application.DoEvents(); }
+                        }
+                        finally
+                        {
+                            Program.dataTable.RowChanged -= CancelOnRow;
+                        }
+                        Assert.StartsWith(Root + "　のサイズ情報の取得に失敗しました(走査時間", Status.Text, StringComparison.Ordinal);
                         Form.Close();
                     }
                 }
