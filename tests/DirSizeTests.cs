@@ -132,7 +132,9 @@ namespace Tests
                         var Exec = (Button)Form.Controls.Find("ExecButton", true)[0];
                         var Menu = (MenuStrip)Form.Controls.Find("menuStrip1", true)[0];
                         Action Cancel = ((ToolStripMenuItem)Menu.Items["ファイルFToolStripMenuItem"]).DropDownItems["走査を中断するCToolStripMenuItem"].PerformClick;
-                        Action WaitForEnd = () => { while (!Exec.Enabled) { Application.DoEvents(); } };
+                        var Status = ((StatusStrip)Form.Controls.Find("statusStrip1", true)[0]).Items[1];
+                        // The inputs are unlocked and the time is appended last, in the same call.
+                        Action WaitForEnd = () => { while (!Exec.Enabled || !Status.Text.Contains("走査時間")) { Application.DoEvents(); } };
                         Cancel();
                         Form.Controls.Find("PathTextBox", true)[0].Text = Root;
                         ((RadioButton)Form.Controls.Find("CountHardLinkRadioButton", true)[0]).Checked = true;
@@ -143,14 +145,13 @@ namespace Tests
                             Assert.Equal(new long[] { 4096, 8192 }, Sizes());
                         }
                         // The third scan is cancelled once its first row is in, while it still has a
-                        // folder to go. The time is appended last, once the inputs are unlocked.
-                        var Status = ((StatusStrip)Form.Controls.Find("statusStrip1", true)[0]).Items[1];
+                        // folder to go.
                         DataRowChangeEventHandler CancelOnRow = (s, e) => Cancel();
                         Program.dataTable.RowChanged += CancelOnRow;
                         try
                         {
                             Exec.PerformClick();
-                            while (!Exec.Enabled || !Status.Text.Contains("走査時間")) { Application.DoEvents(); }
+                            WaitForEnd();
                         }
                         finally
                         {
